@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace AC_CONTAN18
+{
+    /// <summary>
+    /// Hidden from COM because it exists only for .NET event subscription to the dock event.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _DAcadDockableContainerEvents_OnDockEventHandler();
+}

@@ -1,0 +1,9 @@
+namespace ComUtils
+{
+    /// <summary>
+    /// Has no members; it declares only the type.
+    /// </summary>
+    public class MonikerCreator
+    {
+    }
+}

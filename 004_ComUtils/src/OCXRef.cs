@@ -1,0 +1,66 @@
+using System;
+using System.Runtime.Remoting;
+using System.Runtime.InteropServices;
+
+namespace ComUtils
+{
+    public partial class OCXRef : IDisposable
+    {
+        unsafe IUnknown* m_pUnkn = null;
+        Guid m_clsId = new Guid();
+        /// <summary>
+        /// Both window handles stay null until set; IsValid needs the object and its own window.
+        /// </summary>
+        unsafe HWND__* m_hwndParent = null;
+        unsafe HWND__* m_hwndThis = null;
+
+        public Guid ClsId
+        {
+            get
+            {
+                return m_clsId;
+            }
+        }
+
+        public unsafe bool IsValid
+        {
+            get
+            {
+                if (m_pUnkn != null && m_hwndThis != null)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        public unsafe IntPtr Handle
+        {
+            get
+            {
+                return new IntPtr(m_hwndThis);
+            }
+        }
+
+        public unsafe IntPtr ParentHandle
+        {
+            get
+            {
+                return new IntPtr(m_hwndParent);
+            }
+        }
+
+		/// <summary>
+		/// The COM object and window are released only on explicit Dispose, never from a finalizer.
+		/// </summary>
+		protected virtual void Dispose(bool disposing) {
+            if (disposing) {
+                OnRelease(); 
+            }
+        }
+		public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

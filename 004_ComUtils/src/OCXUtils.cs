@@ -1,0 +1,10 @@
+namespace ComUtils
+{
+    /// <summary>
+    /// Has no members; it declares only the type.
+    /// </summary>
+    public class OCXUtils
+    {
+
+    }
+}

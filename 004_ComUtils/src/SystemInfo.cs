@@ -1,0 +1,59 @@
+using System;
+
+namespace ComUtils
+{
+    /// <summary>
+    /// Values match the native SYSTEM_INFO architecture codes; 0xFFFF means unknown.
+    /// </summary>
+    public enum ProcArchitecture
+    {
+        Unknown = 0xFFFF,
+        IA64 = 6,
+        x64 = 9,
+        x86 = 0,
+    }
+
+    public class SystemInfo : IDisposable
+    {
+        private unsafe _SYSTEM_INFO* m_psi = null;
+        private static SystemInfo s_curr;
+
+        /// <summary>
+        /// Null until the instance is assigned.
+        /// </summary>
+        public static SystemInfo Current
+        {
+            get
+            {
+                return s_curr;
+            }
+        }
+
+        public unsafe ProcArchitecture ProcessorArchitecture
+        {
+            get
+            {
+                // Dereferences the native structure without a check, so it must not run after
+                // Dispose.
+                return (ProcArchitecture)m_psi->wProcessorArchitecture;
+            }
+        }
+
+		private unsafe void Release() {
+			if (m_psi != null) {
+                NativeMethods.Delete(m_psi);
+                m_psi = null;
+            }
+		}
+		protected virtual void Dispose(bool disposing) {
+			if (disposing) {
+				this.Release();
+			}
+		}
+		public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
