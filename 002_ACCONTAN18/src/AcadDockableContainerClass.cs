@@ -53,5 +53,19 @@ namespace AC_CONTAN18
 		[DispId(21)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void CatchOff();
+
+		public virtual extern event _DAcadDockableContainerEvents_OnDockEventHandler OnDock;
+
+		public virtual extern event _DAcadDockableContainerEvents_OnFloatEventHandler OnFloat;
+
+		public virtual extern event _DAcadDockableContainerEvents_OnCloseEventHandler OnClose;
+
+		public virtual extern event _DAcadDockableContainerEvents_OnDestroyEventHandler OnDestroy;
+
+		public virtual extern event _DAcadDockableContainerEvents_OnContextMenuEventHandler OnContextMenu;
+
+		public virtual extern event _DAcadDockableContainerEvents_OnCommandEventHandler OnCommand;
+
+		public virtual extern event _DAcadDockableContainerEvents_OnDocumentActivatedEventHandler OnDocumentActivated;
 	}
 }

@@ -48,12 +48,10 @@ namespace HostProcess
                 if (openFileDialog_TLB.ShowDialog() != DialogResult.OK)
                     return;
 
-                // The context built here is never passed on: StartTypeLib gets null, so the
-                // Register checkbox does not reach the hosting call.
                 HostContext context = new HostContext();
                 context.HostPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 context.RegX64Host = checkBox_Register.Checked;
-                HostUtils.StartTypeLib(openFileDialog_TLB.FileName, null);
+                HostUtils.StartTypeLib(openFileDialog_TLB.FileName, context);
             }
             catch (Exception ex)
             {
@@ -72,7 +70,7 @@ namespace HostProcess
                 HostContext context = new HostContext();
                 context.HostPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 context.RegX64Host = checkBox_Register.Checked;
-                HostUtils.StartTypeLibsForIniFile(openFileDialog_Text.FileName, null);
+                HostUtils.StartTypeLibsForIniFile(openFileDialog_Text.FileName, context);
             }
             catch (Exception ex)
             {
@@ -104,7 +102,7 @@ namespace HostProcess
         }
         static bool IsX64System
         {
-            get { return SystemInfo.Current.ProcessorArchitecture == ProcArchitecture.Amd64; }
+            get { return SystemInfo.Current.ProcessorArchitecture == ProcArchitecture.x64; }
 
         }
         static bool s_writeLog = false;
@@ -152,6 +150,7 @@ namespace HostProcess
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(ProcessUnhandledException);
             AppDomain.CurrentDomain.DomainUnload += new EventHandler(ProcessDomainUnload);
             AppDomain.CurrentDomain.ProcessExit += new EventHandler(ProcessProcessExit);
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ProcessAssemblyResolve);
 
         }
 

@@ -112,6 +112,21 @@ namespace ComUtils
 
         }
 
+        /// <summary>
+        /// Unlocks a held lock and releases the stream; clearing the pointers makes a repeated call
+        /// a no-op.
+        /// </summary>
+        private unsafe void Release()
+        {
+            Unlock();
+            if (m_stream != null)
+            {
+                Marshal.Release(new IntPtr(m_stream));
+                m_stream = null;
+            }
+            m_hGlobal = null;
+        }
+
 		protected virtual void Dispose(bool disposing) {
 			if (disposing) {
 				this.Release();

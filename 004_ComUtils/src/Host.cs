@@ -13,6 +13,13 @@ namespace ComUtils
         unsafe Factory* m_pFactory = null;
         int m_key = 0;
         public ClassInfo classInfo;
+
+        public unsafe FactoryInfo(Factory* pFactory, int key, ClassInfo info)
+        {
+            m_pFactory = pFactory;
+            m_key = key;
+            classInfo = info;
+        }
         
         public int Key
         {
@@ -43,6 +50,50 @@ namespace ComUtils
         }
     }
 
+    [ComImport]
+    [Guid("00000001-0000-0000-C000-000000000046")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    interface IClassFactory
+    {
+        [PreserveSig]
+        int CreateInstance(IntPtr pUnkOuter, ref Guid riid, out IntPtr ppvObject);
+
+        [PreserveSig]
+        int LockServer([MarshalAs(UnmanagedType.Bool)] bool fLock);
+    }
+
+    /// <summary>
+    /// The class factory registered for one class: each request creates the object in this
+    /// process and is reported through Host.OnCreateInstance.
+    /// </summary>
+    class ClassFactory : IClassFactory
+    {
+        ClassInfo m_classInfo;
+
+        public ClassFactory(ClassInfo classInfo)
+        {
+            m_classInfo = classInfo;
+        }
+
+        public int CreateInstance(IntPtr pUnkOuter, ref Guid riid, out IntPtr ppvObject)
+        {
+            Guid clsId = m_classInfo.ClsId;
+            int hErr = NativeMethods.CoCreateInstance(ref clsId, pUnkOuter, NativeMethods.CLSCTX_INPROC_SERVER, ref riid, out ppvObject);
+            CreateInfo info = new CreateInfo();
+            info.classInfo = m_classInfo;
+            info.ClsId = clsId;
+            info.hErr = hErr;
+            info.domainName = AppDomain.CurrentDomain.FriendlyName;
+            Host.OnCreateInstance(info);
+            return hErr;
+        }
+
+        public int LockServer(bool fLock)
+        {
+            return 0;
+        }
+    }
+
     public delegate void CreateInstanceDelegate(CreateInfo info);
 
     public partial class Host
@@ -50,7 +101,10 @@ namespace ComUtils
         /// <summary>
         /// Maps each class id to its registered factory; Stop revokes every entry through its Key.
         /// </summary>
-        static Dictionary<Guid, FactoryInfo> m_map;
+        static Dictionary<Guid, FactoryInfo> m_map = new Dictionary<Guid, FactoryInfo>();
+
+        private const int CLSCTX_LOCAL_SERVER = 4;
+        private const int REGCLS_MULTIPLEUSE = 1;
 
         public static event CreateInstanceDelegate InstanceCreate;
 
@@ -59,6 +113,32 @@ namespace ComUtils
 
         [DllImport("ole32.dll")]
         private static extern int CoRevokeClassObject(int dwRegister);
+
+        [DllImport("ole32.dll")]
+        private static extern int CoRegisterClassObject(ref Guid rclsid, IntPtr pUnk, int dwClsContext, int flags, out int lpdwRegister);
+
+        public static void Start(Guid clsId)
+        {
+            Host.Start(new ClassInfo(clsId, null));
+        }
+
+        /// <summary>
+        /// Registers a class factory for the class with COM, for clients in other processes; a
+        /// failed registration throws and keeps nothing.
+        /// </summary>
+        public static unsafe void Start(ClassInfo clsInfo)
+        {
+            Guid clsId = clsInfo.ClsId;
+            Factory* pFactory = NativeMethods.CreateFactory(new ClassFactory(clsInfo));
+            int key;
+            int hErr = CoRegisterClassObject(ref clsId, pFactory->Unknown, CLSCTX_LOCAL_SERVER, REGCLS_MULTIPLEUSE, out key);
+            if (hErr < 0)
+            {
+                NativeMethods.DeleteFactory(pFactory);
+                throw new HResultException(hErr);
+            }
+            m_map[clsId] = new FactoryInfo(pFactory, key, clsInfo);
+        }
 
         public static unsafe void Start(Guid[] clsIds)
         {

@@ -14,6 +14,9 @@ namespace ComUtils
         unsafe HWND__* m_hwndParent = null;
         unsafe HWND__* m_hwndThis = null;
 
+        [DllImport("user32.dll")]
+        private static extern unsafe bool DestroyWindow(HWND__* hWnd);
+
         public Guid ClsId
         {
             get
@@ -47,6 +50,21 @@ namespace ComUtils
             {
                 return new IntPtr(m_hwndParent);
             }
+        }
+
+        /// <summary>
+        /// Destroys the control's own window, then releases the object; the pointers are cleared,
+        /// so a second call does nothing.
+        /// </summary>
+        private unsafe void OnRelease()
+        {
+            if (m_hwndThis != null)
+                DestroyWindow(m_hwndThis);
+            if (m_pUnkn != null)
+                Marshal.Release(new IntPtr(m_pUnkn));
+            m_pUnkn = null;
+            m_hwndThis = null;
+            m_hwndParent = null;
         }
 
 		/// <summary>

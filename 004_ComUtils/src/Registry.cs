@@ -1,5 +1,5 @@
 using System;
-
+using Microsoft.Win32;
 
 using System.Runtime.InteropServices;
 
@@ -28,6 +28,54 @@ namespace ComUtils
             int hErr = RegDeleteKeyExW(new IntPtr(unchecked((int)HKEY_CLASSES_ROOT)), subKeyPtr, KEY_WOW64_64KEY, 0);
             IntPtr ptr2 = new IntPtr(subKeyPtr);
             Marshal.FreeHGlobal(ptr2);
+        }
+
+        /// <summary>
+        /// HKEY_CLASSES_ROOT in the 64-bit view, even from a 32-bit process.
+        /// </summary>
+        private static RegistryKey OpenClassesRootX64()
+        {
+            return RegistryKey.OpenBaseKey(RegistryHive.ClassesRoot, RegistryView.Registry64);
+        }
+
+        /// <summary>
+        /// Creates the key when missing and sets its default value.
+        /// </summary>
+        public static void SetClassX64Value(string subKey, string value)
+        {
+            SetClassX64NamedValue(subKey, null, value);
+        }
+
+        public static void SetClassX64NamedValue(string subKey, string name, string value)
+        {
+            using (RegistryKey root = OpenClassesRootX64())
+            using (RegistryKey key = root.CreateSubKey(subKey))
+            {
+                key.SetValue(name, value);
+            }
+        }
+
+        /// <summary>
+        /// Null when the key or the value is missing; a null name reads the default value.
+        /// </summary>
+        public static string GetClassX64NamedValue(string subKey, string name)
+        {
+            using (RegistryKey root = OpenClassesRootX64())
+            using (RegistryKey key = root.OpenSubKey(subKey, false))
+            {
+                if (key == null)
+                    return null;
+                return key.GetValue(name) as string;
+            }
+        }
+
+        /// <summary>
+        /// The registered 64-bit path of a type library version, e.g. version "1.0" reads
+        /// TypeLib\{guid}\1.0\0\win64; null when it is not registered.
+        /// </summary>
+        public static string GetTypeLibX64Path(Guid libGuid, string version)
+        {
+            return GetClassX64NamedValue(@"TypeLib\" + libGuid.ToString("B") + @"\" + version + @"\0\win64", null);
         }
     }
 }

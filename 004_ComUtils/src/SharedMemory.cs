@@ -14,11 +14,40 @@ namespace ComUtils
         private string m_name = null;
         private int m_maxSize = 0;
 
+        private const uint PAGE_READWRITE = 0x04;
+        private const uint FILE_MAP_ALL_ACCESS = 0xF001F;
+
+        [DllImport("kernel32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern unsafe void* CreateFileMappingW(IntPtr hFile, IntPtr lpAttributes, uint flProtect, uint dwMaximumSizeHigh, uint dwMaximumSizeLow, string lpName);
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern unsafe void* MapViewOfFile(void* hFileMappingObject, uint dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, UIntPtr dwNumberOfBytesToMap);
+
         [DllImport("kernel32.dll")]
         private static extern unsafe bool UnmapViewOfFile(void* lpBaseAddress);
 
         [DllImport("kernel32.dll")]
         private static extern unsafe bool CloseHandle(void* hObject);
+
+        /// <summary>
+        /// Creates, or opens when another process already created it, a named mapping of maxSize
+        /// bytes backed by the paging file, and maps all of it.
+        /// </summary>
+        public unsafe SharedMemory(string name, int maxSize)
+        {
+            m_name = name;
+            m_maxSize = maxSize;
+            m_hMapping = CreateFileMappingW(new IntPtr(-1), IntPtr.Zero, PAGE_READWRITE, 0, (uint)maxSize, name);
+            if (m_hMapping == null)
+                throw new HResultException(Marshal.GetLastWin32Error());
+            m_pMem = MapViewOfFile(m_hMapping, FILE_MAP_ALL_ACCESS, 0, 0, new UIntPtr((uint)maxSize));
+            if (m_pMem == null)
+            {
+                int hErr = Marshal.GetLastWin32Error();
+                Release();
+                throw new HResultException(hErr);
+            }
+        }
 
         public unsafe IntPtr MappingHandle
         {

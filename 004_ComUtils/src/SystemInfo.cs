@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace ComUtils
 {
@@ -16,10 +17,19 @@ namespace ComUtils
     public class SystemInfo : IDisposable
     {
         private unsafe _SYSTEM_INFO* m_psi = null;
-        private static SystemInfo s_curr;
+        private static SystemInfo s_curr = new SystemInfo();
+
+        [DllImport("kernel32.dll")]
+        private static extern unsafe void GetNativeSystemInfo(_SYSTEM_INFO* lpSystemInfo);
+
+        private unsafe SystemInfo()
+        {
+            m_psi = (_SYSTEM_INFO*)Marshal.AllocHGlobal(sizeof(_SYSTEM_INFO)).ToPointer();
+            GetNativeSystemInfo(m_psi);
+        }
 
         /// <summary>
-        /// Null until the instance is assigned.
+        /// Read once, when the class is first used.
         /// </summary>
         public static SystemInfo Current
         {

@@ -7,7 +7,7 @@ namespace QuasaFen
      using AC_CONTAN18;
         
      [ComVisible(true), Guid("8CA22BAF-DEC5-45a7-947B-52384FBC03E8"), ComSourceInterfaces(typeof(_DAcadDockableContainerEvents)), ComDefaultInterface(typeof(IAcadDockableContainer))]
-     public class Container : IAcadDockableContainer, DockableContainerEvents
+     public class Container : IAcadDockableContainer, _DAcadDockableContainerEvents_Event
      {
           public Container(Manager manager, Form parentForm,  AcadApplication acad, DropWindow dropwindow) 
           {     
@@ -170,20 +170,20 @@ namespace QuasaFen
                }
           }
 
-          public event OnCloseEventHandler OnClose;
+          public event _DAcadDockableContainerEvents_OnCloseEventHandler OnClose;
 
-          public event OnCommandEventHandler OnCommand;
+          public event _DAcadDockableContainerEvents_OnCommandEventHandler OnCommand;
 
-          public event OnContextMenuEventHandler OnContextMenu;
+          public event _DAcadDockableContainerEvents_OnContextMenuEventHandler OnContextMenu;
 
-          public event OnDestroyEventHandler OnDestroy;
+          public event _DAcadDockableContainerEvents_OnDestroyEventHandler OnDestroy;
           
-          public event OnDockEventHandler OnDock;
+          public event _DAcadDockableContainerEvents_OnDockEventHandler OnDock;
 
-          public event OnDocumentActivatedEventHandler OnDocumentActivated;
+          public event _DAcadDockableContainerEvents_OnDocumentActivatedEventHandler OnDocumentActivated;
           
 
-          public event OnFloatEventHandler OnFloat;
+          public event _DAcadDockableContainerEvents_OnFloatEventHandler OnFloat;
 
           /// <summary>
           /// Raises OnDestroy only if a handler is attached; with none, nothing happens.

@@ -222,7 +222,6 @@ namespace TypeLibUtils
 
       ChannelServices.RegisterChannel(ipcChannel, false);
       string uri = "TypeLibUtils.IHostDomain." + m_number;
-      RemotingConfiguration.RegisterWellKnownServiceType(typeof(ComUtils.IHostServer), uri, WellKnownObjectMode.Singleton);
       RemotingServices.Marshal(s_instance, uri);    
     }
     public AppDomain GetAppDomain()

@@ -167,7 +167,7 @@ namespace TypeLibUtils
     #endregion // Static members
 
     #region Non-static members
-    Type m_tpMessageHook = typeof(WndUtils.MessageHook);
+    Type m_tpMessageHook = typeof(WndUtils.IMessageHook);
     int m_number;
     HostProxy()
     {
@@ -259,7 +259,6 @@ namespace TypeLibUtils
       ChannelServices.RegisterChannel(ipcChannel, false);
 
       string uri = "TypeLibUtils.IHostProxy." + m_number;
-      RemotingConfiguration.RegisterWellKnownServiceType(typeof(ComUtils.IHostServer), uri, WellKnownObjectMode.Singleton);
       RemotingServices.Marshal(s_instance, uri);
     }
     public object Test(ComUtils.IHostServer server)

@@ -18,8 +18,6 @@ namespace TypeLibUtils
   using System.Runtime.Serialization.Formatters;
   using ComUtils;
 
-  public delegate void TraceMessageDelegate(string message);
-
   [Guid("D0594AEB-8E5F-401f-AE3B-D34418F56504")]
   [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
   public class HostServer : MarshalByRefObject, ComUtils.IHostServer
@@ -61,7 +59,6 @@ namespace TypeLibUtils
 
       ChannelServices.RegisterChannel(ipcChannel, false);
       string uri = "TypeLibUtils.IHostServer.rem";
-      RemotingConfiguration.RegisterWellKnownServiceType(typeof(ComUtils.IHostServer), uri, WellKnownObjectMode.Singleton);
       RemotingServices.Marshal(s_instance, uri);
     }
 
@@ -154,7 +151,7 @@ namespace TypeLibUtils
 
     public IHostDomain CreateNewDomain()
     {
-      string loc = m_baseDir + "\\BPCom32Domain.exe";
+      string loc = Path.Combine(m_baseDir, "BPCom32Domain.exe");
       Process.Start(loc);
       if (m_wait.WaitOne(100000))
       {

@@ -1,0 +1,11 @@
+using System;
+
+namespace WndUtils
+{
+    /// <summary>
+    /// Arguments of a DebugEventHandler call.
+    /// </summary>
+    public class DebugEventArgs : EventArgs
+    {
+    }
+}
