@@ -66,7 +66,7 @@ namespace Microsoft.Tools.RegAsm
             }
             foreach (Type type in asm.GetTypes())
             {
-                if (!type.IsClass || !type.IsPublic || type.IsAbstract || !Marshal.IsTypeVisibleFromCom(type)
+                if (!type.IsClass || !type.IsPublic || type.IsAbstract || !IsComVisible(type)
                     || type.GetConstructor(Type.EmptyTypes) == null)
                     continue;
                 string clsId = @"CLSID\" + Marshal.GenerateGuidForType(type).ToString("B").ToUpperInvariant();
@@ -84,6 +84,16 @@ namespace Microsoft.Tools.RegAsm
             if (!options.m_bSilentMode)
                 Console.WriteLine(options.m_bRegister ? "Types registered successfully" : "Types un-registered successfully");
             return 0;
+        }
+
+        /// <summary>
+        /// The type's ComVisible attribute, else its assembly's; visible when neither says.
+        /// </summary>
+        static bool IsComVisible(Type type)
+        {
+            ComVisibleAttribute attr = (ComVisibleAttribute)Attribute.GetCustomAttribute(type, typeof(ComVisibleAttribute))
+                ?? (ComVisibleAttribute)Attribute.GetCustomAttribute(type.Assembly, typeof(ComVisibleAttribute));
+            return attr == null || attr.Value;
         }
 
         static void Register(Type type, string clsId, string progId, RegAsmOptions options)
