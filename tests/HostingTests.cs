@@ -7,16 +7,6 @@ using TypeLibUtils;
 using Xunit;
 using Win32Registry = Microsoft.Win32.Registry;
 
-/// <summary>
-/// ComHostProxy's class key holds the server port, and RegAsm's test registers and removes that
-/// class: the tests that touch it run one at a time.
-/// </summary>
-[CollectionDefinition("ComHostProxy key")]
-public class ComHostProxyKey
-{
-}
-
-[Collection("ComHostProxy key")]
 public class HostingTests : IClassFixture<HostingTests.NoPortSetting>
 {
     static readonly string ProxyKey = @"CLSID\" + typeof(ComHostProxy).GUID.ToString("B") + @"\InprocServer32";

@@ -3,7 +3,6 @@ using System.IO;
 using TypeLibUtils;
 using Xunit;
 
-[Collection("ComHostProxy key")]
 public class RegAsmTests
 {
     static string Dir
