@@ -71,12 +71,6 @@ namespace ComUtils
             get { return (byte*)(m_memStream + 1); }
         }
 
-        static void Check(int hr)
-        {
-            if (hr < 0)
-                throw new HResultException(hr);
-        }
-
         /// <summary>
         /// Creates the object in this process and leaves its marshalled IUnknown, with the byte
         /// count, in the shared memory for Unmarshal in the calling process.
@@ -87,17 +81,17 @@ namespace ComUtils
             Guid iid = NativeMethods.IID_IUnknown;
             IntPtr pUnk;
             int hr = NativeMethods.CoCreateInstance(ref clsId, IntPtr.Zero, NativeMethods.CLSCTX_INPROC_SERVER, ref iid, out pUnk);
-            Check(hr);
+            NativeMethods.Check(hr);
             ComTypes.IStream stream = null;
             try
             {
-                Check(CreateStreamOnHGlobal(IntPtr.Zero, true, out stream));
+                NativeMethods.Check(CreateStreamOnHGlobal(IntPtr.Zero, true, out stream));
                 hr = CoMarshalInterface(stream, ref iid, pUnk, MSHCTX_LOCAL, IntPtr.Zero, MSHLFLAGS_NORMAL);
-                Check(hr);
+                NativeMethods.Check(hr);
                 long size = 0;
                 stream.Seek(0, STREAM_SEEK_CUR, new IntPtr(&size));
                 IntPtr hGlobal;
-                Check(GetHGlobalFromStream(stream, out hGlobal));
+                NativeMethods.Check(GetHGlobalFromStream(stream, out hGlobal));
                 byte* data = GlobalLock(hGlobal);
                 Buffer.MemoryCopy(data, MemData, MemSize - sizeof(global::MemoryStream), size);
                 GlobalUnlock(hGlobal);
@@ -118,7 +112,7 @@ namespace ComUtils
         /// </summary>
         public unsafe object Unmarshal(int hr)
         {
-            Check(hr);
+            NativeMethods.Check(hr);
             InitMemory();
             int size = m_memStream->Size;
             IntPtr hGlobal = GlobalAlloc(GMEM_MOVEABLE, new UIntPtr((uint)size));
@@ -128,12 +122,12 @@ namespace ComUtils
             Buffer.MemoryCopy(MemData, data, size, size);
             GlobalUnlock(hGlobal);
             ComTypes.IStream stream;
-            Check(CreateStreamOnHGlobal(hGlobal, true, out stream));
+            NativeMethods.Check(CreateStreamOnHGlobal(hGlobal, true, out stream));
             try
             {
                 Guid iid = NativeMethods.IID_IUnknown;
                 IntPtr pUnk;
-                Check(CoUnmarshalInterface(stream, ref iid, out pUnk));
+                NativeMethods.Check(CoUnmarshalInterface(stream, ref iid, out pUnk));
                 return pUnk;
             }
             finally

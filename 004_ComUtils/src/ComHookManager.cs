@@ -46,6 +46,18 @@ namespace ComUtils
         static extern unsafe bool VirtualProtect(void* lpAddress, UIntPtr dwSize, uint flNewProtect, out uint lpflOldProtect);
 
         /// <summary>
+        /// A copy of the type's attributes, taken before the native block is released.
+        /// </summary>
+        static TYPEATTR GetTypeAttr(ITypeInfo info)
+        {
+            IntPtr ptr;
+            info.GetTypeAttr(out ptr);
+            TYPEATTR attr = (TYPEATTR)Marshal.PtrToStructure(ptr, typeof(TYPEATTR));
+            info.ReleaseTypeAttr(ptr);
+            return attr;
+        }
+
+        /// <summary>
         /// Byte offset of the method's slot in the object's vtable, from its type information; for
         /// a dual interface the offset is read from its vtable interface.
         /// </summary>
@@ -53,26 +65,20 @@ namespace ComUtils
         {
             IDispatch disp = (IDispatch)Marshal.GetObjectForIUnknown(new IntPtr(obj));
             ITypeInfo info;
-            int hErr = disp.GetTypeInfo(0, 0, out info);
-            if (hErr < 0)
-                throw new HResultException(hErr);
-            IntPtr ptr;
-            info.GetTypeAttr(out ptr);
-            TYPEATTR attr = (TYPEATTR)Marshal.PtrToStructure(ptr, typeof(TYPEATTR));
-            info.ReleaseTypeAttr(ptr);
+            NativeMethods.Check(disp.GetTypeInfo(0, 0, out info));
+            TYPEATTR attr = GetTypeAttr(info);
             if (attr.typekind == TYPEKIND.TKIND_DISPATCH && (attr.wTypeFlags & TYPEFLAGS.TYPEFLAG_FDUAL) != 0)
             {
                 int hRef;
                 info.GetRefTypeOfImplType(-1, out hRef);
                 info.GetRefTypeInfo(hRef, out info);
-                info.GetTypeAttr(out ptr);
-                attr = (TYPEATTR)Marshal.PtrToStructure(ptr, typeof(TYPEATTR));
-                info.ReleaseTypeAttr(ptr);
+                attr = GetTypeAttr(info);
             }
             int[] ids = new int[1];
             info.GetIDsOfNames(new string[] { method }, 1, ids);
             for (int i = 0; i < attr.cFuncs; i++)
             {
+                IntPtr ptr;
                 info.GetFuncDesc(i, out ptr);
                 FUNCDESC desc = (FUNCDESC)Marshal.PtrToStructure(ptr, typeof(FUNCDESC));
                 info.ReleaseFuncDesc(ptr);

@@ -62,6 +62,15 @@ namespace ComUtils
         [DllImport("ole32.dll")]
         public static extern int CoCreateInstance(ref Guid rclsid, IntPtr pUnkOuter, int dwClsContext, ref Guid riid, out IntPtr ppv);
 
+        /// <summary>
+        /// Throws a failing HRESULT as HResultException.
+        /// </summary>
+        public static void Check(int hr)
+        {
+            if (hr < 0)
+                throw new HResultException(hr);
+        }
+
         public static string GetErrorMessage(int code)
         {
             return new Win32Exception(code).Message;
