@@ -58,6 +58,24 @@ public class HostingTests : IClassFixture<HostingTests.NoPortSetting>
         }
     }
 
+    static void ConnectTwice()
+    {
+        string[] errors = new string[2];
+        for (int i = 0; i < errors.Length; i++)
+        {
+            try
+            {
+                HostProxy.Connect();
+            }
+            catch (Exception e)
+            {
+                errors[i] = e.Message;
+            }
+        }
+        AppDomain.CurrentDomain.SetData("errors", errors);
+        AppDomain.CurrentDomain.SetData("proxy", HostProxy.Instance);
+    }
+
     [Fact]
     public void DomainProcessesRegisterExitAndTraceTheirProxy()
     {
@@ -70,10 +88,20 @@ public class HostingTests : IClassFixture<HostingTests.NoPortSetting>
         Assert.Equal("BPCom32Domain #" + first.Number, firstName);
         int pid = first.ProcessId;
         Assert.True(IsRunning(pid));
+
+        // A client in another domain connects twice, as CheckConnected does once it has lost the
+        // server. Here the domain handed on to it cannot be unmarshalled (README), so each connect
+        // fails; the second must get as far as the first.
+        AppDomain client = AppDomain.CreateDomain("client", null, AppDomain.CurrentDomain.SetupInformation);
+        client.DoCallBack(ConnectTwice);
+        string[] errors = (string[])client.GetData("errors");
+        Assert.Equal(errors[0], errors[1]);
+
         // Application.Exit ends only a message loop that has started: the domain registers just
         // before it enters Application.Run.
         Thread.Sleep(5000);
         HostServer.Instance.ExitDomain(HostProxy.Instance);
+        HostServer.Instance.ExitDomain((IHostProxy)client.GetData("proxy"));
         Assert.True(Within(20000, () => !IsRunning(pid)));
 
         // Here a domain stops itself right after InitProxy (README), at times before its trace or

@@ -77,9 +77,13 @@ namespace TypeLibUtils
         Process current = Process.GetCurrentProcess();
         current.Kill();
       }
+      catch (ArgumentException)
+      {
+        // The parent process has already ended, so we end to
+        Process.GetCurrentProcess().Kill();
+      }
       catch (Exception)
       {
-        // We end to!!!
       }
     }
 
@@ -243,7 +247,10 @@ namespace TypeLibUtils
       s_stopThread = new Thread(ProcessStop);
       s_stopThread.Start(proxyProcessId);
 
-      OnProxyInitialized(this, EventArgs.Empty);
+      if (OnProxyInitialized != null)
+      {
+        OnProxyInitialized(this, EventArgs.Empty);
+      }
     }
     public int CoCreateInstance(Guid clsId, [MarshalAs(UnmanagedType.IDispatch)] out object res)
     {
@@ -257,7 +264,7 @@ namespace TypeLibUtils
     {
       ComUtils.CreateInfo info = new ComUtils.CreateInfo();
       info.ClsId = clsId;
-      info.domainName = m_name;
+      info.domainName = Name;
       try
       {
         int result = m_creator.CreateAndMarshal(clsId);

@@ -36,6 +36,7 @@ namespace TypeLibUtils
     }
 
     static ComUtils.IHostServer s_server = null;
+    static IpcChannel s_channel = null;
     static string s_processName = null;
 
     static XmlDocument m_configDoc = null;
@@ -128,6 +129,7 @@ namespace TypeLibUtils
         info.WorkingDirectory = Path.GetDirectoryName(serverPath);
         Process process = Process.Start(info);
         process.WaitForInputIdle();
+        process.Dispose();
       }
     }
     public ComUtils.IHostDomain Domain {get {return m_domain;}}
@@ -254,9 +256,16 @@ namespace TypeLibUtils
       dict["priority"] = "20";
       dict["portName"] = "localhost:" + port;
       dict["authorizedGroup"] = WindowsIdentity.GetCurrent().Name;
+      if (s_channel != null)
+      {
+        // Connecting again: the channel and URI of the earlier connect are given up first
+        ChannelServices.UnregisterChannel(s_channel);
+        RemotingServices.Disconnect(s_instance);
+      }
       IpcChannel ipcChannel = new IpcChannel(dict, clientProv, serverProv);
 
       ChannelServices.RegisterChannel(ipcChannel, false);
+      s_channel = ipcChannel;
 
       string uri = "TypeLibUtils.IHostProxy." + m_number;
       RemotingServices.Marshal(s_instance, uri);

@@ -149,9 +149,12 @@ namespace TypeLibUtils
       return null;
     }
 
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public IHostDomain CreateNewDomain()
     {
       string loc = Path.Combine(m_baseDir, "BPCom32Domain.exe");
+      // A signal that came after an earlier wait timed out is not this domain's
+      m_wait.Reset();
       Process.Start(loc);
       if (m_wait.WaitOne(100000))
       {
@@ -167,14 +170,12 @@ namespace TypeLibUtils
 
     public int GetNewDomainNumber()
     {
-      m_domainCount++;
-      return m_domainCount;
+      return Interlocked.Increment(ref m_domainCount);
     }
 
     public int GetNewProxyNumber()
     {
-      m_proxyCount++;
-      return m_proxyCount;
+      return Interlocked.Increment(ref m_proxyCount);
     }
 
     public void RegNewDomain(int number)
@@ -226,6 +227,7 @@ namespace TypeLibUtils
         m_instanceCreated(info);
       }
     }
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public IHostDomain GetDomain(IHostProxy proxy)
     {
       HostNode node;
@@ -239,9 +241,13 @@ namespace TypeLibUtils
       node.Id = id;
       node.proxy = proxy;
       node.domain = CreateNewDomain();
-      m_map.Add(id, node);
+      if (node.domain != null)
+      {
+        m_map.Add(id, node);
+      }
       return node.domain;
     }
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public IHostDomain GetDomain(IHostProxy proxy, Guid proxyId)
     {
       HostNode node;
@@ -255,10 +261,14 @@ namespace TypeLibUtils
       node.Id = id;
       node.proxy = proxy;
       node.domain = CreateNewDomain();
-      m_map.Add(id, node);
+      if (node.domain != null)
+      {
+        m_map.Add(id, node);
+      }
       return node.domain;
     }
 
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public void ExitDomain(IHostProxy proxy)
     {
       HostNode node;
@@ -269,6 +279,7 @@ namespace TypeLibUtils
       }
     }
 
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public void CheckProxies()
     {
       try

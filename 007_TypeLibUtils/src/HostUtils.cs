@@ -41,8 +41,8 @@ namespace TypeLibUtils
 
         /// <summary>
         /// Copies the class registration from the Wow6432Node view to the 64-bit CLSID key, then
-        /// points LocalServer32 at processPath. Any failure is swallowed, so a class may end up
-        /// half copied.
+        /// points LocalServer32 at processPath. A failure is traced and ends the copy, so a class
+        /// may end up half copied.
         /// </summary>
         public static void RegX64SurrogateProcess(Guid clsId, string processPath)
         {
@@ -64,8 +64,9 @@ namespace TypeLibUtils
                 }
                 // Written after the copied fields, so it is set even when none of them existed.
                 ComUtils.Registry.SetClassX64Value(part2 + "LocalServer32", processPath);
-            } catch (Exception)
+            } catch (Exception e)
             {
+                Trace.WriteLine(clsId.ToString("B") + ": " + e.Message);
             }
         }
 
@@ -94,8 +95,9 @@ namespace TypeLibUtils
                 // declared.
                 ComUtils.Registry.SetClassX64NamedValue(part2 + "InprocServer32", "ThreadingModel", "Apartment");
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Trace.WriteLine(clsId.ToString("B") + ": " + e.Message);
             }
         }
 

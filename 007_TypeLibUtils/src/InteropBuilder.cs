@@ -178,13 +178,19 @@ namespace TypeLibUtils
             if (m_saveDynamicAssemblies)
             {
                 // Save takes a bare file name, so the current directory is switched to the target
-                // folder. An exception from Save leaves it switched.
+                // folder, and back again even when Save throws.
                 string curDir = Directory.GetCurrentDirectory();
                 string dir = Path.GetDirectoryName(path);
                 string fname = Path.GetFileName(path);
                 Directory.SetCurrentDirectory(dir);
-                aBuilder.Save(fname, PortableExecutableKinds.ILOnly, ImageFileMachine.I386);
-                Directory.SetCurrentDirectory(curDir);
+                try
+                {
+                    aBuilder.Save(fname, PortableExecutableKinds.ILOnly, ImageFileMachine.I386);
+                }
+                finally
+                {
+                    Directory.SetCurrentDirectory(curDir);
+                }
                 savePath = path;
             }
 

@@ -60,6 +60,7 @@ namespace TypeLibUtils
                 // A missing TypeLib key gives an empty array, not an error.
                 if (key == null) return new TypeLibVersion[0];
                 string[] versStr = key.GetSubKeyNames();
+                key.Close();
                 List<TypeLibVersion> res = new List<TypeLibVersion>();
                 foreach (string vers in versStr)
                 {
