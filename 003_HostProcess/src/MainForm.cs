@@ -310,6 +310,7 @@ namespace HostProcess
                     else
                     {
                         s_hd = null;
+                        s_timer.Change(5000, -1);
                     }
                 }
             }
@@ -387,12 +388,14 @@ namespace HostProcess
                 {
                 }
                 HostServer.RegServer();
-                // A persistent domain must exist and be tested before any library starts, because
-                // StartTypeLibsForIniFile runs with it already published.
+                // A persistent domain is created and tested before any library starts, because
+                // StartTypeLibsForIniFile runs with it already published; if it does not start,
+                // s_hd stays null, as the timer allows.
                 if (HostServer.Instance.PersistentDomain)
                 {
                     s_hd = HostServer.Instance.CreateNewDomain();
-                    s_hd.Test(HostServer.Instance);
+                    if (s_hd != null)
+                        s_hd.Test(HostServer.Instance);
                 }
 
                 Application.EnableVisualStyles();
@@ -413,7 +416,7 @@ namespace HostProcess
                 if (iniFile != null)
                 {
                     // Publishes the domain for code that reads it back by the "COM domain" key;
-                    // this can be null when the domain is not persistent.
+                    // this is null when no persistent domain runs.
                     AppDomain.CurrentDomain.SetData("COM domain", s_hd);
 
                     HostContext context = new HostContext();
