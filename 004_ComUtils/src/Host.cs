@@ -177,8 +177,8 @@ namespace ComUtils
         }
 
         /// <summary>
-        /// Revokes every registered class object before clearing the map, so later COM clients can
-        /// no longer reach these factories. Revoke results are ignored.
+        /// Revokes every registered class object and deletes its factory before clearing the map,
+        /// so later COM clients can no longer reach these factories. Revoke results are ignored.
         /// </summary>
         public static void Stop()
         {
@@ -186,6 +186,7 @@ namespace ComUtils
                 foreach (FactoryInfo i in m_map.Values)
                 {
                     int hErr = CoRevokeClassObject(i.Key);
+                    i.Dispose();
                 }
             }
             m_map.Clear();

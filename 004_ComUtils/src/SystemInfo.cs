@@ -56,9 +56,11 @@ namespace ComUtils
             }
 		}
 		protected virtual void Dispose(bool disposing) {
-			if (disposing) {
-				this.Release();
-			}
+			// The native structure is freed whether disposed or finalized.
+			this.Release();
+		}
+		~SystemInfo() {
+			this.Dispose(false);
 		}
 		public void Dispose()
         {
