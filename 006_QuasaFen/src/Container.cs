@@ -143,8 +143,8 @@ namespace QuasaFen
 
           /// <summary>
           /// Acts as a toggle: if capture is already on, this call turns it off and returns false,
-          /// whatever style is passed. It returns false without side effects when there is no drop
-          /// window.
+          /// whatever style is passed. Capture counts as on only when the drop window's CatchOn
+          /// succeeds. It returns false without side effects when there is no drop window.
           /// </summary>
           public bool CatchOn(int CatchWindowStyle)
           {
@@ -155,10 +155,8 @@ namespace QuasaFen
                     m_CatchOnState = false;
                     return false;
                }
-               // The state is set before the call, so it stays true even when the drop window's
-               // CatchOn returns false.
-               m_CatchOnState = true;
-               return m_DropWindow.CatchOn(CatchWindowStyle);
+               m_CatchOnState = m_DropWindow.CatchOn(CatchWindowStyle);
+               return m_CatchOnState;
           }
 
           public void CatchOff()
