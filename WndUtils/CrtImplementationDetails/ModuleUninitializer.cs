@@ -6,7 +6,7 @@ using System.Security;
 using System.Security.Permissions;
 using System.Threading;
 
-namespace g
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Handlers are kept on a stack, so enumeration runs them in reverse order of registration: the
