@@ -9,4 +9,14 @@ namespace TypeLibUtils
     /// Callback that receives one COM class record.
     /// </summary>
     public delegate void ClassInfoDelegate(ComUtils.ClassInfo ci);
+
+    /// <summary>
+    /// Callback that receives one type library.
+    /// </summary>
+    public delegate void TlbDelegate(TypeLibInfo tlb);
+
+    /// <summary>
+    /// Callback for passing trace text to a listener.
+    /// </summary>
+    public delegate void TraceMessageDelegate(string message);
 }

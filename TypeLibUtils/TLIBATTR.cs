@@ -18,14 +18,4 @@ namespace TypeLibUtils {
         public ushort wMinorVerNum;
         public ushort wLibFlags;
     }
-
-    /// <summary>
-    /// Callback that receives one type library.
-    /// </summary>
-    public delegate void TlbDelegate(TypeLibInfo tlb);
-
-    /// <summary>
-    /// Callback for passing trace text to a listener.
-    /// </summary>
-    public delegate void TraceMessageDelegate(string message);
 }
