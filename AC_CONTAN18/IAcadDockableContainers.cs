@@ -17,7 +17,7 @@ public interface IAcadDockableContainers : IEnumerable
 {
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[DispId(-4)]
-	[TypeLibFunc(65)]
+	[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 	[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 	new IEnumerator GetEnumerator();
 

@@ -9,7 +9,7 @@ namespace AC_CONTAN18
     /// object fails at run time.
     /// </summary>
     [Guid("9F28B88A-2EEF-4790-A336-1A6C7296B05C")]
-    [TypeLibType(4176)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IDropWindow
     {

@@ -9,7 +9,7 @@ namespace AC_CONTAN18
     /// window.
     /// </summary>
     [Guid("3796F8B6-78F1-420B-96E2-0C7D33C7FAB9")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IRetrieveDockableContainer
     {

@@ -10,7 +10,7 @@ namespace AC_CONTAN18
     /// </summary>
     [Guid("EE9FBE9C-A967-47AA-9858-71205C90E0D9")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface _DAcadDockableContainerEvents
     {

@@ -9,7 +9,7 @@ namespace Interop.Framework.AutoCAD
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.ComSourceInterfaces("Interop.Framework.AutoCAD.IAcadObjectEvents\0\0")]
     [global::System.Runtime.InteropServices.Guid("7EC3558C-E1A0-4E0B-92BD-17CEA1902A6B")]
-    [global::System.Runtime.InteropServices.ClassInterface(((short)(0)))]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AcadDwfUnderlayClass : IAcadUnderlay, AcadDwfUnderlay, IAcadObjectEvents_Event, IAcadDwfUnderlay
     {
         
@@ -51,10 +51,10 @@ namespace Interop.Framework.AutoCAD
         public virtual extern AcadDictionary GetExtensionDictionary();
         
         /// <summary>
-        /// TypeLibFunc value 64 is FHidden. The member is callable but hidden from object browsers.
+        /// FHidden: the member is callable but hidden from object browsers.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [global::System.Runtime.InteropServices.TypeLibFunc(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [global::System.Runtime.InteropServices.DispId(1141)]
         public virtual extern void Erase();
         
@@ -174,10 +174,9 @@ namespace Interop.Framework.AutoCAD
         /// </summary>
         extern string Interop.Framework.AutoCAD.IAcadDwfUnderlay.Handle
         {
-            // TypeLibFunc 1024 is FNonBrowsable. The property works but is not listed by property
-            // browsers.
+            // FNonBrowsable: the property works but is not listed by property browsers.
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
             get;
         }
@@ -185,7 +184,7 @@ namespace Interop.Framework.AutoCAD
         extern string Interop.Framework.AutoCAD.IAcadDwfUnderlay.ObjectName
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
             get;
         }
@@ -207,7 +206,7 @@ namespace Interop.Framework.AutoCAD
         extern long Interop.Framework.AutoCAD.IAcadDwfUnderlay.ObjectID
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             [return: global::System.Runtime.InteropServices.ComAliasName("Interop.Framework.AutoCAD.LONG_PTR")]
             get;
         }
@@ -215,7 +214,7 @@ namespace Interop.Framework.AutoCAD
         extern object Interop.Framework.AutoCAD.IAcadDwfUnderlay.Application
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
             get;
         }
@@ -226,7 +225,7 @@ namespace Interop.Framework.AutoCAD
         extern AcadDatabase Interop.Framework.AutoCAD.IAcadDwfUnderlay.Database
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1088)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden | global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
         }
@@ -234,7 +233,7 @@ namespace Interop.Framework.AutoCAD
         extern bool Interop.Framework.AutoCAD.IAcadDwfUnderlay.HasExtensionDictionary
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             get;
         }
         
@@ -250,7 +249,7 @@ namespace Interop.Framework.AutoCAD
         extern long Interop.Framework.AutoCAD.IAcadDwfUnderlay.OwnerID
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             [return: global::System.Runtime.InteropServices.ComAliasName("Interop.Framework.AutoCAD.LONG_PTR")]
             get;
         }
@@ -258,13 +257,13 @@ namespace Interop.Framework.AutoCAD
         extern object Interop.Framework.AutoCAD.IAcadDwfUnderlay.Document
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
             get;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [global::System.Runtime.InteropServices.TypeLibFunc(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         extern void Interop.Framework.AutoCAD.IAcadDwfUnderlay.Erase();
         
         /// <summary>
@@ -274,14 +273,14 @@ namespace Interop.Framework.AutoCAD
         extern int Interop.Framework.AutoCAD.IAcadDwfUnderlay.ObjectID32
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             get;
         }
         
         extern int Interop.Framework.AutoCAD.IAcadDwfUnderlay.OwnerID32
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             get;
         }
         
@@ -341,10 +340,10 @@ namespace Interop.Framework.AutoCAD
         extern bool Interop.Framework.AutoCAD.IAcadDwfUnderlay.Visible
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1024)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             [param: global::System.Runtime.InteropServices.In()]
             set;
         }
@@ -449,7 +448,7 @@ namespace Interop.Framework.AutoCAD
         extern string Interop.Framework.AutoCAD.IAcadDwfUnderlay.EntityName
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1088)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden | global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
             get;
         }
@@ -457,7 +456,7 @@ namespace Interop.Framework.AutoCAD
         extern int Interop.Framework.AutoCAD.IAcadDwfUnderlay.EntityType
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(1088)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden | global::System.Runtime.InteropServices.TypeLibFuncFlags.FNonBrowsable)]
             get;
         }
         
@@ -469,11 +468,11 @@ namespace Interop.Framework.AutoCAD
         extern ACAD_COLOR Interop.Framework.AutoCAD.IAcadDwfUnderlay.color
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(64)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
             [return: global::System.Runtime.InteropServices.ComAliasName("Interop.Framework.AutoCAD.ACAD_COLOR")]
             get;
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-            [global::System.Runtime.InteropServices.TypeLibFunc(((short)(64)))]
+            [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
             [param: global::System.Runtime.InteropServices.In()]
             [param: global::System.Runtime.InteropServices.ComAliasName("Interop.Framework.AutoCAD.ACAD_COLOR")]
             set;

@@ -5,12 +5,12 @@ using System.Runtime.InteropServices;
 namespace Interop.Framework.AutoCAD;
 
 /// <summary>
-/// Dual COM interface (TypeLibType 4160 = dual | dispatchable). The runtime calls through the
+/// Dual COM interface. The runtime calls through the
 /// vtable, so members must stay in exactly the type library's slot order. Reordering, inserting or
 /// removing a member silently calls the wrong native method.
 /// </summary>
 [Guid("22FE4523-B650-4DB4-AD11-933C9C5E56B1")]
-[TypeLibType(4160)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 [ComImport]
 public interface IAcadDwfUnderlay : IAcadUnderlay
 {
@@ -21,10 +21,9 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	[DispId(1024)]
 	new string Handle
 	{
-		// TypeLibFunc 1024 marks the member non-browsable; 64 marks it hidden; 1088 is both. These
-		// flags only mirror the type library and do not change how calls are made.
+		// The TypeLibFunc flags only mirror the type library and do not change how calls are made.
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		get;
 	}
@@ -33,7 +32,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new string ObjectName
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		get;
 	}
@@ -63,7 +62,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new long ObjectID
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		[return: ComAliasName("Interop.Framework.AutoCAD.LONG_PTR")]
 		get;
 	}
@@ -72,7 +71,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new object Application
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		get;
 	}
@@ -81,7 +80,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new AcadDatabase Database
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1088)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FNonBrowsable)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		get;
 	}
@@ -90,7 +89,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new bool HasExtensionDictionary
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		get;
 	}
 
@@ -104,7 +103,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new long OwnerID
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		[return: ComAliasName("Interop.Framework.AutoCAD.LONG_PTR")]
 		get;
 	}
@@ -113,7 +112,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new object Document
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		get;
 	}
@@ -124,14 +123,14 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	/// </summary>
 	[DispId(1141)]
 	[MethodImpl(MethodImplOptions.InternalCall)]
-	[TypeLibFunc(64)]
+	[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 	new void Erase();
 
 	[DispId(1142)]
 	new int ObjectID32
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		get;
 	}
 
@@ -139,7 +138,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new int OwnerID32
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		get;
 	}
 
@@ -200,10 +199,10 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new bool Visible
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		get;
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1024)]
+		[TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
 		[param: In]
 		set;
 	}
@@ -327,7 +326,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new string EntityName
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1088)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FNonBrowsable)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		get;
 	}
@@ -336,7 +335,7 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new int EntityType
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1088)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FNonBrowsable)]
 		get;
 	}
 
@@ -349,11 +348,11 @@ public interface IAcadDwfUnderlay : IAcadUnderlay
 	new ACAD_COLOR color
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: ComAliasName("Interop.Framework.AutoCAD.ACAD_COLOR")]
 		get;
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[param: In]
 		[param: ComAliasName("Interop.Framework.AutoCAD.ACAD_COLOR")]
 		set;

@@ -10,7 +10,7 @@ namespace Interop.Framework.AutoCAD {
     /// </summary>
     [ComImport()]
     [Guid("B3B0361E-6D90-4C66-AD49-BA597FAA24B3")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IAcadSectionTypeSettings {
         /// <summary>
         /// DispIds are the late-bound identity of each property. A getter and its setter share one
