@@ -19,22 +19,15 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 	private IConnectionPoint m_ConnectionPoint;
 
 	/// <summary>
-	/// Looks up the connection point for the event interface whose IID is built from the bytes
-	/// below, then starts an empty sink list. It runs lazily on the first subscription, and again
-	/// after the last one is removed.
+	/// Looks up the connection point for the event interface, then starts an empty sink list. It
+	/// runs lazily on the first subscription, and again after the last one is removed.
 	/// </summary>
 	private void Init()
 	{
-		IConnectionPoint ppCP = null;
-		Guid riid = new Guid(new byte[16]
-		{
-			156, 190, 159, 238, 103, 169, 170, 71, 152, 88,
-			113, 32, 92, 144, 224, 217
-		});
-		// If the container has no connection point for this IID, ppCP stays null and the Advise
-		// call that follows fails.
-		m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-		m_ConnectionPoint = (IConnectionPoint)ppCP;
+		Guid riid = typeof(_DAcadDockableContainerEvents).GUID;
+		// If the container has no connection point for this IID, m_ConnectionPoint stays null and
+		// the Advise call that follows fails.
+		m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
 		m_aEventSinkHelpers = new ArrayList();
 	}
 
@@ -54,13 +47,13 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 				Init();
 			}
 			AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = new AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper();
-			int pdwCookie = default(int);
+			int pdwCookie;
 			// The cookie is stored and the sink is listed only after Advise succeeds. If Advise
 			// throws, nothing is recorded and the lock is still released.
-			m_ConnectionPoint.Advise((object)val, out pdwCookie);
+			m_ConnectionPoint.Advise(val, out pdwCookie);
 			val.m_dwCookie = pdwCookie;
 			val.m_OnDockDelegate = h;
-			m_aEventSinkHelpers.Add((object)val);
+			m_aEventSinkHelpers.Add(val);
 		}
 		finally
 		{
@@ -88,7 +81,7 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 						AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = (AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper)m_aEventSinkHelpers[num];
 						// Sinks registered for other events have null here and are skipped, so one
 						// shared list can serve all seven events.
-						if (val.m_OnDockDelegate != null && (val.m_OnDockDelegate.Equals((object)h) ? 1 : 0) != 0)
+						if (val.m_OnDockDelegate != null && val.m_OnDockDelegate.Equals(h))
 						{
 							// Removing during the scan is safe only because the loop breaks right
 							// after. Any later code that kept iterating would have to account for
@@ -100,7 +93,7 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 							// reset, and the next add runs Init again.
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -136,11 +129,11 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 				Init();
 			}
 			AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = new AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper();
-			int pdwCookie = default(int);
-			m_ConnectionPoint.Advise((object)val, out pdwCookie);
+			int pdwCookie;
+			m_ConnectionPoint.Advise(val, out pdwCookie);
 			val.m_dwCookie = pdwCookie;
 			val.m_OnFloatDelegate = h;
-			m_aEventSinkHelpers.Add((object)val);
+			m_aEventSinkHelpers.Add(val);
 		}
 		finally
 		{
@@ -165,13 +158,13 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 					while (true)
 					{
 						AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = (AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper)m_aEventSinkHelpers[num];
-						if (val.m_OnFloatDelegate != null && (val.m_OnFloatDelegate.Equals((object)h) ? 1 : 0) != 0)
+						if (val.m_OnFloatDelegate != null && val.m_OnFloatDelegate.Equals(h))
 						{
 							m_aEventSinkHelpers.RemoveAt(num);
 							m_ConnectionPoint.Unadvise(val.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -205,11 +198,11 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 				Init();
 			}
 			AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = new AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper();
-			int pdwCookie = default(int);
-			m_ConnectionPoint.Advise((object)val, out pdwCookie);
+			int pdwCookie;
+			m_ConnectionPoint.Advise(val, out pdwCookie);
 			val.m_dwCookie = pdwCookie;
 			val.m_OnCloseDelegate = h;
-			m_aEventSinkHelpers.Add((object)val);
+			m_aEventSinkHelpers.Add(val);
 		}
 		finally
 		{
@@ -234,13 +227,13 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 					while (true)
 					{
 						AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = (AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper)m_aEventSinkHelpers[num];
-						if (val.m_OnCloseDelegate != null && (val.m_OnCloseDelegate.Equals((object)h) ? 1 : 0) != 0)
+						if (val.m_OnCloseDelegate != null && val.m_OnCloseDelegate.Equals(h))
 						{
 							m_aEventSinkHelpers.RemoveAt(num);
 							m_ConnectionPoint.Unadvise(val.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -274,11 +267,11 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 				Init();
 			}
 			AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = new AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper();
-			int pdwCookie = default(int);
-			m_ConnectionPoint.Advise((object)val, out pdwCookie);
+			int pdwCookie;
+			m_ConnectionPoint.Advise(val, out pdwCookie);
 			val.m_dwCookie = pdwCookie;
 			val.m_OnDestroyDelegate = h;
-			m_aEventSinkHelpers.Add((object)val);
+			m_aEventSinkHelpers.Add(val);
 		}
 		finally
 		{
@@ -303,13 +296,13 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 					while (true)
 					{
 						AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = (AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper)m_aEventSinkHelpers[num];
-						if (val.m_OnDestroyDelegate != null && (val.m_OnDestroyDelegate.Equals((object)h) ? 1 : 0) != 0)
+						if (val.m_OnDestroyDelegate != null && val.m_OnDestroyDelegate.Equals(h))
 						{
 							m_aEventSinkHelpers.RemoveAt(num);
 							m_ConnectionPoint.Unadvise(val.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -343,11 +336,11 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 				Init();
 			}
 			AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = new AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper();
-			int pdwCookie = default(int);
-			m_ConnectionPoint.Advise((object)val, out pdwCookie);
+			int pdwCookie;
+			m_ConnectionPoint.Advise(val, out pdwCookie);
 			val.m_dwCookie = pdwCookie;
 			val.m_OnContextMenuDelegate = h;
-			m_aEventSinkHelpers.Add((object)val);
+			m_aEventSinkHelpers.Add(val);
 		}
 		finally
 		{
@@ -372,13 +365,13 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 					while (true)
 					{
 						AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = (AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper)m_aEventSinkHelpers[num];
-						if (val.m_OnContextMenuDelegate != null && (val.m_OnContextMenuDelegate.Equals((object)h) ? 1 : 0) != 0)
+						if (val.m_OnContextMenuDelegate != null && val.m_OnContextMenuDelegate.Equals(h))
 						{
 							m_aEventSinkHelpers.RemoveAt(num);
 							m_ConnectionPoint.Unadvise(val.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -412,11 +405,11 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 				Init();
 			}
 			AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = new AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper();
-			int pdwCookie = default(int);
-			m_ConnectionPoint.Advise((object)val, out pdwCookie);
+			int pdwCookie;
+			m_ConnectionPoint.Advise(val, out pdwCookie);
 			val.m_dwCookie = pdwCookie;
 			val.m_OnCommandDelegate = h;
-			m_aEventSinkHelpers.Add((object)val);
+			m_aEventSinkHelpers.Add(val);
 		}
 		finally
 		{
@@ -441,13 +434,13 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 					while (true)
 					{
 						AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = (AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper)m_aEventSinkHelpers[num];
-						if (val.m_OnCommandDelegate != null && (val.m_OnCommandDelegate.Equals((object)h) ? 1 : 0) != 0)
+						if (val.m_OnCommandDelegate != null && val.m_OnCommandDelegate.Equals(h))
 						{
 							m_aEventSinkHelpers.RemoveAt(num);
 							m_ConnectionPoint.Unadvise(val.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -481,11 +474,11 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 				Init();
 			}
 			AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = new AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper();
-			int pdwCookie = default(int);
-			m_ConnectionPoint.Advise((object)val, out pdwCookie);
+			int pdwCookie;
+			m_ConnectionPoint.Advise(val, out pdwCookie);
 			val.m_dwCookie = pdwCookie;
 			val.m_OnDocumentActivatedDelegate = h;
-			m_aEventSinkHelpers.Add((object)val);
+			m_aEventSinkHelpers.Add(val);
 		}
 		finally
 		{
@@ -510,13 +503,13 @@ internal sealed partial class _DAcadDockableContainerEvents_EventProvider : AC_C
 					while (true)
 					{
 						AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper val = (AC_CONTAN18._DAcadDockableContainerEvents_SinkHelper)m_aEventSinkHelpers[num];
-						if (val.m_OnDocumentActivatedDelegate != null && (val.m_OnDocumentActivatedDelegate.Equals((object)h) ? 1 : 0) != 0)
+						if (val.m_OnDocumentActivatedDelegate != null && val.m_OnDocumentActivatedDelegate.Equals(h))
 						{
 							m_aEventSinkHelpers.RemoveAt(num);
 							m_ConnectionPoint.Unadvise(val.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
