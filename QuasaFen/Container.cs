@@ -76,7 +76,7 @@ namespace QuasaFen
           /// </summary>
           public int DockedPosition
           {
-               get {return 4096;}
+               get {return DockConstants.acDockLeft;}
           }
 
           public int EnableDockPositions
@@ -84,7 +84,7 @@ namespace QuasaFen
                get {return _enDockPos;}
                set {_enDockPos = value;}
           }
-          private int _enDockPos = 4096;
+          private int _enDockPos = DockConstants.acDockLeft;
 
           public void Float()
           {
