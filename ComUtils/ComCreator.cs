@@ -53,8 +53,7 @@ namespace ComUtils
             get
             {
                 // Throws when no shared memory has been set up, because m_mem starts null.
-                IntPtr handle = m_mem.Memory;
-                return handle;
+                return m_mem.Memory;
             }
         }
 

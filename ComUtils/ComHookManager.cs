@@ -23,9 +23,7 @@ namespace ComUtils
         public unsafe static IntPtr AddHook(Guid clsId, IntPtr ptrUnknown, string method, IntPtr methodHook)
         {
             IUnknown* obj = (IUnknown*)ptrUnknown.ToPointer();
-            IntPtr hook = new IntPtr(methodHook.ToPointer());
-            IntPtr hook1 = new IntPtr(AddHookNative(clsId, obj, method, hook.ToPointer()));
-            return hook1;
+            return new IntPtr(AddHookNative(clsId, obj, method, methodHook.ToPointer()));
         }
 
         [ComImport]

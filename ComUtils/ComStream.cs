@@ -33,16 +33,7 @@ namespace ComUtils
         {
             get
             {
-                bool value;
-                if (m_hGlobal != null)
-                {
-                    value = true;
-                }
-                else
-                {
-                    value = false;
-                }
-                return value;
+                return m_hGlobal != null;
             }
         }
 
@@ -50,16 +41,7 @@ namespace ComUtils
         {
             get
             {
-                bool value;
-                if (m_memory != null)
-                {
-                    value = true;
-                }
-                else
-                {
-                    value = false;
-                }
-                return value;
+                return m_memory != null;
             }
         }
 
@@ -79,12 +61,7 @@ namespace ComUtils
         {
             get
             {
-                void* returnValue;
-                if (m_memory != null)
-                {
-                    returnValue = m_memory;
-                }
-                else
+                if (m_memory == null)
                 {
                     m_memory = GlobalLock(m_hGlobal);
                     if (m_memory == null)
@@ -92,9 +69,8 @@ namespace ComUtils
                         int hErr = Marshal.GetLastWin32Error();
                         throw new HResultException(hErr);
                     }
-                    returnValue = m_memory;
                 }
-                return returnValue;
+                return m_memory;
             }
         }
 

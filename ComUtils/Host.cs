@@ -140,40 +140,25 @@ namespace ComUtils
             m_map[clsId] = new FactoryInfo(pFactory, key, clsInfo);
         }
 
-        public static unsafe void Start(Guid[] clsIds)
+        public static void Start(Guid[] clsIds)
         {
-            Guid[] clsidArray = null;
             // COM is initialised on the calling thread before any class object is registered; the
             // return code is not checked.
             CoInitialize(IntPtr.Zero);
-            clsidArray = clsIds;
             // Registers each class id in array order; an empty array registers nothing, a null
             // array throws.
-            for (int i = 0; ; i += 1)
-            {
-                if (i >= clsidArray.Length)
-                    break;
-                Guid clsid = (clsidArray[i]);
-                Host.Start(clsid);
-            }
+            for (int i = 0; i < clsIds.Length; i++)
+                Host.Start(clsIds[i]);
         }
 
         /// <summary>
         /// Same as the Guid overload, but each entry also carries a name.
         /// </summary>
-        public static unsafe void Start(ClassInfo[] clsInfos)
+        public static void Start(ClassInfo[] clsInfos)
         {
-            ClassInfo[] clsInfoArray = null;
-            ClassInfo clsInfo;
             CoInitialize(IntPtr.Zero);
-            clsInfoArray = clsInfos;
-            for (int i = 0; ; i += 1)
-            {
-                if (i >= clsInfoArray.Length)
-                    break;
-                clsInfo = (clsInfoArray[i]);
-                Host.Start(clsInfo);
-            }
+            for (int i = 0; i < clsInfos.Length; i++)
+                Host.Start(clsInfos[i]);
         }
 
         /// <summary>
@@ -182,12 +167,10 @@ namespace ComUtils
         /// </summary>
         public static void Stop()
         {
+            foreach (FactoryInfo i in m_map.Values)
             {
-                foreach (FactoryInfo i in m_map.Values)
-                {
-                    int hErr = CoRevokeClassObject(i.Key);
-                    i.Dispose();
-                }
+                CoRevokeClassObject(i.Key);
+                i.Dispose();
             }
             m_map.Clear();
         }

@@ -29,10 +29,7 @@ namespace ComUtils
         {
             get
             {
-                if (m_pUnkn != null && m_hwndThis != null)
-                    return true;
-                else
-                    return false;
+                return m_pUnkn != null && m_hwndThis != null;
             }
         }
 

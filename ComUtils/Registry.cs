@@ -20,14 +20,11 @@ namespace ComUtils
 		/// </summary>
 		public unsafe static void RemoveClassX64Value(string subKey)
         {
-            char *subKeyPtr;
-            IntPtr ptr1 = Marshal.StringToHGlobalUni(subKey);
-            subKeyPtr = (char*)ptr1.ToPointer();
+            IntPtr subKeyPtr = Marshal.StringToHGlobalUni(subKey);
             // The predefined root handle is the 32-bit value sign-extended into a pointer, hence
             // the unchecked int cast.
-            int hErr = RegDeleteKeyExW(new IntPtr(unchecked((int)HKEY_CLASSES_ROOT)), subKeyPtr, KEY_WOW64_64KEY, 0);
-            IntPtr ptr2 = new IntPtr(subKeyPtr);
-            Marshal.FreeHGlobal(ptr2);
+            RegDeleteKeyExW(new IntPtr(unchecked((int)HKEY_CLASSES_ROOT)), (char*)subKeyPtr.ToPointer(), KEY_WOW64_64KEY, 0);
+            Marshal.FreeHGlobal(subKeyPtr);
         }
 
         /// <summary>

@@ -53,8 +53,7 @@ namespace ComUtils
         {
             get
             {
-                IntPtr value = new IntPtr(m_hMapping);
-                return value;
+                return new IntPtr(m_hMapping);
             }
         }
 
@@ -62,8 +61,7 @@ namespace ComUtils
         {
             get
             {
-                IntPtr value = new IntPtr(m_pMem);
-                return value;
+                return new IntPtr(m_pMem);
             }
         }
 
