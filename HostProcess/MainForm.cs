@@ -120,9 +120,8 @@ namespace HostProcess
                     if (s.ToLower() == "true")
                         return true;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string msg = e.Message;
                 }
                 return false;
             }

@@ -64,9 +64,8 @@ namespace TypeLibUtils
         ptrUnknown = 0;
         return ex.ErrorCode;
       }
-      catch (Exception ex)
+      catch (Exception)
       {
-        string str = ex.Message;
         ptrUnknown = 0;
         return unchecked((int)0x80004005);
       }

@@ -158,9 +158,8 @@ namespace TypeLibUtils
           s_server.Ping();
           return true;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-          string str = ex.Message;
           return false;
         }
       }
@@ -178,9 +177,8 @@ namespace TypeLibUtils
           s_proxy.Ping();
           return true;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-          string str = ex.Message;
           return false;
         }
       }
@@ -289,9 +287,8 @@ namespace TypeLibUtils
       {
         s_server.OnObjectCreated(ci);
       }
-      catch (Exception ex)
+      catch (Exception)
       {
-        string str = ex.Message;
         s_server = null;
       }
     }

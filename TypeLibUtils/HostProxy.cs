@@ -148,9 +148,8 @@ namespace TypeLibUtils
           s_server.Ping();
           return true;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-          string str = ex.Message;
           return false;
         }
       }

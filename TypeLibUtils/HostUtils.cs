@@ -48,22 +48,22 @@ namespace TypeLibUtils
         {
             try
             {
-                string part1 = x32Pref+clsId.ToString("B")+@"\";
-                string part2 = x64Pref + clsId.ToString("B") + @"\";
+                string x32Key = x32Pref + clsId.ToString("B") + @"\";
+                string x64Key = x64Pref + clsId.ToString("B") + @"\";
                 foreach (string field in fields)
                 {
-                    string regPath = part1 + field;
+                    string regPath = x32Key + field;
                     // Registry.GetValue returns null when the key is absent, so subkeys the class
                     // lacks are skipped; the cast assumes each default value is a string.
                     object value = Registry.GetValue(regPath, null, "");
                     if (value != null)
                     {
-                        string destPth = part2 + field;
+                        string destPth = x64Key + field;
                         ComUtils.Registry.SetClassX64Value(destPth, (string)value);
                     }
                 }
                 // Written after the copied fields, so it is set even when none of them existed.
-                ComUtils.Registry.SetClassX64Value(part2 + "LocalServer32", processPath);
+                ComUtils.Registry.SetClassX64Value(x64Key + "LocalServer32", processPath);
             } catch (Exception e)
             {
                 Trace.WriteLine(clsId.ToString("B") + ": " + e.Message);
@@ -78,22 +78,22 @@ namespace TypeLibUtils
         {
             try
             {
-                string part1 = x32Pref + clsId.ToString("B") + @"\";
-                string part2 = x64Pref + clsId.ToString("B") + @"\";
+                string x32Key = x32Pref + clsId.ToString("B") + @"\";
+                string x64Key = x64Pref + clsId.ToString("B") + @"\";
                 foreach (string field in fields)
                 {
-                    string regPath = part1 + field;
+                    string regPath = x32Key + field;
                     object value = Registry.GetValue(regPath, null, "");
                     if (value != null)
                     {
-                        string destPth = part2 + field;
+                        string destPth = x64Key + field;
                         ComUtils.Registry.SetClassX64Value(destPth, (string)value);
                     }
                 }
-                ComUtils.Registry.SetClassX64Value(part2 + "InprocServer32", dllPath);
+                ComUtils.Registry.SetClassX64Value(x64Key + "InprocServer32", dllPath);
                 // The ThreadingModel is always Apartment, whatever the 32-bit registration
                 // declared.
-                ComUtils.Registry.SetClassX64NamedValue(part2 + "InprocServer32", "ThreadingModel", "Apartment");
+                ComUtils.Registry.SetClassX64NamedValue(x64Key + "InprocServer32", "ThreadingModel", "Apartment");
             }
             catch (Exception e)
             {
@@ -208,9 +208,8 @@ namespace TypeLibUtils
                         if (int.TryParse(pr, out res) && res > 0) return res;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string mess = e.Message;
                 }
                 return -1;
             }

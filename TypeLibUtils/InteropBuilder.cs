@@ -130,8 +130,8 @@ namespace TypeLibUtils
             {
                 name = name.Substring(RemovePrefix.Length);
             }
-            string oldName = m_prefix + name;
-            string path = GetInteropDir() + @"\" + oldName + ".dll";
+            string interopName = m_prefix + name;
+            string path = GetInteropDir() + @"\" + interopName + ".dll";
             // An existing DLL is either deleted, forcing a rebuild, or loaded and reused; if the
             // delete or load fails, LoadFrom on the same path is tried instead.
             if (File.Exists(path))
@@ -152,7 +152,7 @@ namespace TypeLibUtils
                                 string wrap = WrapPrefix + name;
                                 string pth2 = GetInteropDir() + @"\" + wrap + ".dll";
                                 // Only loads the wrapper into the domain; the result is not kept.
-                                Assembly wrapAsm = Assembly.LoadFile(pth2);
+                                Assembly.LoadFile(pth2);
                             }
                             catch (Exception e)
                             {
@@ -162,18 +162,16 @@ namespace TypeLibUtils
                         return result;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string s = e.Message;
-                    Assembly old = Assembly.LoadFrom(path);
-                    return old;
+                    return Assembly.LoadFrom(path);
                 }
             }
 
             // Passing this as the sink makes referenced libraries convert recursively through
             // ResolveRef.
             AssemblyBuilder aBuilder = m_converter.ConvertTypeLibToAssembly(info.TypeLib, path,
-                TypeLibImporterFlags.None, this, null, null, oldName, new Version("1.0.0.0"));
+                TypeLibImporterFlags.None, this, null, null, interopName, new Version("1.0.0.0"));
 
             if (m_saveDynamicAssemblies)
             {
@@ -248,7 +246,7 @@ namespace TypeLibUtils
                         return fn;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return null;
             }

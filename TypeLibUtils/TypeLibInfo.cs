@@ -75,9 +75,8 @@ namespace TypeLibUtils
                 }
                 return res.ToArray();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string message = e.Message;
                 return new TypeLibVersion[0];
             }
         }
@@ -136,8 +135,7 @@ namespace TypeLibUtils
                 }
                 catch (Exception e)
                 {
-                    string message = e.Message;
-                    Trace.WriteLine(typeLibName + " creation failed:" + message);
+                    Trace.WriteLine(typeLibName + " creation failed:" + e.Message);
                 }
             }
             return new TypeLibInfo(typeLibName);
