@@ -126,8 +126,8 @@ namespace TypeLibUtils
     }
     private HostServer()
     {
-      Assembly localObject = Assembly.GetExecutingAssembly();
-      m_baseDir = Path.GetDirectoryName(localObject.Location);
+      Assembly asm = Assembly.GetExecutingAssembly();
+      m_baseDir = Path.GetDirectoryName(asm.Location);
     }
 
     #endregion // Statics
